@@ -13,7 +13,13 @@ namespace 中控国密CPU卡密钥管理软件
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new CPUCardForm());
+
+            CPUCardForm form = new CPUCardForm();
+            // Mono raises Load while it is still making a shown window's handle, before the window
+            // knows its UI thread, so the load thread that Load starts could miss InvokeRequired.
+            // Making the handle first lets Load run after that.
+            IntPtr handle = form.Handle;
+            Application.Run(form);
         }
     }
 }
