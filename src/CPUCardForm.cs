@@ -282,6 +282,7 @@ namespace 中控国密CPU卡密钥管理软件
                 case 1:
                     if (mTotalRecords == 0)
                     {
+                        mTotalPages = 0;
                         mLabTotalRecord1.Text = " 0 / 0  (共0条记录)";
                         mTextJumppages.Text = mCurrnetPage.ToString();
                         return;
@@ -577,6 +578,10 @@ namespace 中控国密CPU卡密钥管理软件
 
             if (sql == null)
             {
+                lock (mLockObject)
+                {
+                    mIsRunning = false;
+                }
                 return;
             }
 
@@ -649,6 +654,9 @@ namespace 中控国密CPU卡密钥管理软件
                 {
                     return;
                 }
+
+                // Set here too, so a second click before the thread runs is refused.
+                mIsNextPageRunning = true;
             }
 
             Thread mNextThread = new Thread(new ThreadStart(NextPageQueryThread));
@@ -784,6 +792,8 @@ namespace 中控国密CPU卡密钥管理软件
                 {
                     return;
                 }
+
+                mIsPrevPageRnning = true;
             }
 
             Thread mPrevThread = new Thread(new ThreadStart(PrevPageQueyThread));
@@ -880,9 +890,6 @@ namespace 中控国密CPU卡密钥管理软件
                 return;
             }
 
-            // Set before the busy check. The first page is 1 in this one-based field.
-            mJumpPages = 1;
-
             lock (mLockObject)
             {
                 if (mIsRunning)
@@ -908,6 +915,10 @@ namespace 中控国密CPU卡密钥管理软件
                     return;
                 }
             }
+
+            // Stored once no load runs, so a running jump keeps its page. The first page is 1 in
+            // this one-based field.
+            mJumpPages = 1;
 
             Thread mJumpPageThread = new Thread(new ThreadStart(JumpPageQueryThread));
             mJumpPageThread.Start();
@@ -1004,9 +1015,6 @@ namespace 中控国密CPU卡密钥管理软件
                 return;
             }
 
-            // The jump target is the page count from the last label update.
-            mJumpPages = mTotalPages;
-
             lock (mLockObject)
             {
                 if (mIsRunning)
@@ -1033,6 +1041,9 @@ namespace 中控国密CPU卡密钥管理软件
                 }
             }
 
+            // The jump target is the page count from the last label update.
+            mJumpPages = mTotalPages;
+
             Thread mJumpEndPageThread = new Thread(new ThreadStart(JumpPageQueryThread));
             mJumpEndPageThread.Start();
         }
@@ -1054,6 +1065,14 @@ namespace 中控国密CPU卡密钥管理软件
             if (e.Button != MouseButtons.Left)
             {
                 return;
+            }
+
+            lock (mLockObject)
+            {
+                if (mIsRunning || mIsDeleteRunning || mIsNextPageRunning || mIsPrevPageRnning || mIsRefreshRunning)
+                {
+                    return;
+                }
             }
 
             // Resets the name and card type filters, then refills the date boxes and reloads the
@@ -1158,6 +1177,10 @@ namespace 中控国密CPU卡密钥管理软件
                     catch (Exception)
                     {
                         ShowMessage(0, "获取近三个月发卡记录失败 !");
+                        lock (mLockObject)
+                        {
+                            mIsRefreshRunning = false;
+                        }
                         return;
                     }
 
@@ -1267,6 +1290,10 @@ namespace 中控国密CPU卡密钥管理软件
                     catch (Exception)
                     {
                         ShowMessage(0, "查询最新记录失败 !");
+                        lock (mLockObject)
+                        {
+                            mIsRefreshRunning = false;
+                        }
                         return;
                     }
 
@@ -1555,9 +1582,6 @@ namespace 中控国密CPU卡密钥管理软件
                 return;
             }
 
-            // Stored before the busy check. If a load is running, the jump is dropped.
-            mJumpPages = page;
-
             lock (mLockObject)
             {
                 if (mIsRunning)
@@ -1583,6 +1607,10 @@ namespace 中控国密CPU卡密钥管理软件
                     return;
                 }
             }
+
+            // Stored once no load runs. If a load is running, the jump is dropped.
+            mJumpPages = page;
+
             Thread mJumpPageThread = new Thread(new ThreadStart(JumpPageQueryThread));
             mJumpPageThread.Start();
         }
