@@ -83,6 +83,11 @@ namespace CPUCard.Tests
                 Query(form, start, end, "张三", 2);
                 WaitFor(form, () => Label(form) == "1 / 1  (共1条记录)");
                 Assert.Equal(new[] { "c", "张三", "发卡", "CPU用户卡", Time(now.AddDays(-3)) }, Rows(form)[0]);
+
+                // A failed count leaves the window free for the next query.
+                Assert.Equal(new[] { "错误", "查询记录失败 !" }, WithoutTable(() => Answer("mBtnOK", () => Query(form, start, end, "李四", 0))));
+                Query(form, start, end, "李四", 0);
+                WaitFor(form, () => Label(form) == "1 / 1  (共1条记录)" && Rows(form)[0][0] == "b");
             }
         }
 

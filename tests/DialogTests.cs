@@ -71,6 +71,26 @@ namespace CPUCard.Tests
         }
 
         [Fact]
+        public void Refresh_AnswersAgainAfterAFailedCount()
+        {
+            ClearRecords();
+
+            using (CPUCardForm form = Open(" 0 / 0  (共0条记录)"))
+            {
+                // First the start's three-month view, then the all-records view that a card dialog leaves.
+                ToolStripItem refresh = Field<ToolStripItem>(form, "mBtnResreshPage");
+                Assert.Equal(new[] { "错误", "获取近三个月发卡记录失败 !" }, WithoutTable(() => Answer("mBtnOK", () => Raise(refresh, "OnMouseDown", Left))));
+                RunCardDialog<InitCardForm>(form, "mBtnInitCard", 1, "王五", "K-004");
+                WaitFor(form, () => Label(form) == "1 / 1  (共1条记录)");
+
+                Assert.Equal(new[] { "错误", "查询最新记录失败 !" }, WithoutTable(() => Answer("mBtnOK", () => Raise(refresh, "OnMouseDown", Left))));
+                Insert("K-005", "赵六", "发卡", "CPU用户卡", DateTime.Now);
+                Raise(refresh, "OnMouseDown", Left);
+                WaitFor(form, () => Label(form) == "1 / 1  (共2条记录)");
+            }
+        }
+
+        [Fact]
         public void CardDialog_WarnsOnEmptyNameAndAddsNothing()
         {
             ClearRecords();

@@ -127,6 +127,22 @@ namespace CPUCard.Tests
             return SqliteHelper.GetInstance().ExecuteGetResultTotalLine("SELECT COUNT(*) FROM cpurecord");
         }
 
+        /// <summary>
+        /// Runs the call while the record table is renamed away, so that every query on it fails.
+        /// </summary>
+        public static T WithoutTable<T>(Func<T> call)
+        {
+            SqliteHelper.GetInstance().ExecuteNonQuery("ALTER TABLE cpurecord RENAME TO cpurecord_away");
+            try
+            {
+                return call();
+            }
+            finally
+            {
+                SqliteHelper.GetInstance().ExecuteNonQuery("ALTER TABLE cpurecord_away RENAME TO cpurecord");
+            }
+        }
+
         public static string Time(DateTime time)
         {
             return time.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
