@@ -16,7 +16,7 @@ namespace 中控国密CPU卡密钥管理软件
         /// Lists card records page by page, 30 rows a page. Each load runs on a worker thread and
         /// reaches the UI thread through these delegates.
         /// </summary>
-        private delegate void DelegateShowReadord(DataTable dt);
+        private delegate void DelegateShowRecord(DataTable dt);
         private delegate void DelegateSetToolbarFocus();
         private delegate void DelegateShowMessage(int msgWhat,string msg);
 
@@ -28,7 +28,7 @@ namespace 中控国密CPU卡密钥管理软件
 
         private bool mIsRunning = false;
         private bool mIsNextPageRunning = false;
-        private bool mIsPrevPageRnning = false;
+        private bool mIsPrevPageRunning = false;
         private bool mIsDeleteRunning = false;
         private bool mIsRefreshRunning = false;
 
@@ -50,7 +50,7 @@ namespace 中控国密CPU卡密钥管理软件
         /// <summary>
         /// Zero-based page index. The page label and the jump box show it plus one.
         /// </summary>
-        private int mCurrnetPage = -1;
+        private int mCurrentPage = -1;
         private int mJumpPages = 0;
         /// <summary>
         /// Selects how a refresh recounts and reloads: 0 is the last three months, 1 the user's
@@ -180,7 +180,7 @@ namespace 中控国密CPU卡密钥管理软件
 
             // ShowMessage(1) reads this to put page one into the label and the jump box, so it is
             // set first.
-            mCurrnetPage = 0;
+            mCurrentPage = 0;
             ShowRecord(dt);
             ShowMessage(1, null);
         }
@@ -194,7 +194,7 @@ namespace 中控国密CPU卡密钥管理软件
             // Worker threads land here. Invoke runs the rest on the UI thread and waits for it.
             if (this.InvokeRequired)
             {
-                DelegateShowReadord dsr = new DelegateShowReadord(ShowRecord);
+                DelegateShowRecord dsr = new DelegateShowRecord(ShowRecord);
                 Invoke(dsr, new object[] { dt });
                 return;
             }
@@ -284,7 +284,7 @@ namespace 中控国密CPU卡密钥管理软件
                     {
                         mTotalPages = 0;
                         mLabTotalRecord1.Text = " 0 / 0  (共0条记录)";
-                        mTextJumppages.Text = mCurrnetPage.ToString();
+                        mTextJumppages.Text = mCurrentPage.ToString();
                         return;
                     }
 
@@ -298,8 +298,8 @@ namespace 中控国密CPU卡密钥管理软件
                         mTotalPages = mTotalRecords / 30;
                     }
 
-                    mLabTotalRecord1.Text = (mCurrnetPage + 1).ToString() + " / " + mTotalPages + "  (共" + mTotalRecords + "条记录)";
-                    mTextJumppages.Text = (mCurrnetPage + 1).ToString();
+                    mLabTotalRecord1.Text = (mCurrentPage + 1).ToString() + " / " + mTotalPages + "  (共" + mTotalRecords + "条记录)";
+                    mTextJumppages.Text = (mCurrentPage + 1).ToString();
                     break;
                 case 2:
                     MessageBoxForm.ShowMessage(msg);
@@ -325,7 +325,7 @@ namespace 中控国密CPU卡密钥管理软件
 
             mPrevOper = 2;
             mQueryType = 5;
-            mCurrnetPage = 0;
+            mCurrentPage = 0;
             InitCardForm card = new InitCardForm();
             card.ShowDialog();
 
@@ -360,7 +360,7 @@ namespace 中控国密CPU卡密钥管理软件
                     return;
                 }
 
-                if (mIsPrevPageRnning)
+                if (mIsPrevPageRunning)
                 {
                     return;
                 }
@@ -600,7 +600,7 @@ namespace 中控国密CPU卡密钥管理软件
             }
 
             // Set before ShowMessage so the label reads page 1 of the new result.
-            mCurrnetPage = 0;
+            mCurrentPage = 0;
 
             ShowMessage(1, null);
             ShowRecord(dt);
@@ -638,7 +638,7 @@ namespace 中控国密CPU卡密钥管理软件
                     return;
                 }
 
-                if (mIsPrevPageRnning)
+                if (mIsPrevPageRunning)
                 {
                     return;
                 }
@@ -650,7 +650,7 @@ namespace 中控国密CPU卡密钥管理软件
 
                 // mTotalPages is the count from the last label update. With 3 pages, index 2 is
                 // the last, so nothing happens.
-                if (mCurrnetPage >= mTotalPages - 1)
+                if (mCurrentPage >= mTotalPages - 1)
                 {
                     return;
                 }
@@ -687,37 +687,37 @@ namespace 中控国密CPU卡密钥管理软件
                                 + Util.DateTimeFormatString(DateTime.Now.AddMonths(-3))
                                 + ") AND julianday(time) <= julianday("
                                 + Util.DateTimeFormatString(System.DateTime.Now)
-                                + ") ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrnetPage + 1) * 30;
+                                + ") ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrentPage + 1) * 30;
                         break;
                         //时间下记录
                     case 1:
                         sql = "SELECT TABLE1.key AS '验证密钥', TABLE1.name AS '客户名称', TABLE1.opertype AS '操作类型', TABLE1.cardtype AS '卡类型', TABLE1.time AS '操作时间' FROM ( SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
                                + mStartDate + ") AND julianday(time) <= julianday("
-                               + mEndDate + ") ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrnetPage + 1) * 30;
+                               + mEndDate + ") ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrentPage + 1) * 30;
                                 break;
                         //时间和卡类型
                     case 2:
                         sql = "SELECT * FROM(SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
                             + mStartDate + ") AND julianday(time) <= julianday(" + mEndDate
                             + ") ) AS TABLE1 WHERE TABLE1.cardtype = '"
-                            + mCardType + "' ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrnetPage + 1) * 30;
+                            + mCardType + "' ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrentPage + 1) * 30;
                         break;
                         //时间和用户名
                     case 3:
                         sql = "SELECT * FROM(SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
                             + mStartDate + ") AND julianday(time) <= julianday(" + mEndDate
                             + ") ) AS TABLE1 WHERE TABLE1.name = '"
-                            + mUserName + "' ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrnetPage + 1) * 30;
+                            + mUserName + "' ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrentPage + 1) * 30;
                         break;
                     case 4:
                         sql = "SELECT * FROM(SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
                             + mStartDate + ") AND julianday(time) <= julianday("
                             + mEndDate + ") ) AS TABLE1 WHERE TABLE1.name = '"
-                            + mUserName + "' AND  TABLE1.cardtype = '" + mCardType +"' ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrnetPage + 1) * 30;
+                            + mUserName + "' AND  TABLE1.cardtype = '" + mCardType +"' ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrentPage + 1) * 30;
                         break;
                     case 5:
                         // Mode 5 sorts inside the subquery and pages the outer select.
-                        sql = "SELECT TABLE1.key AS '验证密钥', TABLE1.name AS '客户名称', TABLE1.opertype AS '操作类型', TABLE1.cardtype AS '卡类型', TABLE1.time AS '操作时间' FROM (SELECT * FROM cpurecord ORDER BY time DESC ) AS TABLE1 LIMIT 30 OFFSET " + (mCurrnetPage + 1) * 30;
+                        sql = "SELECT TABLE1.key AS '验证密钥', TABLE1.name AS '客户名称', TABLE1.opertype AS '操作类型', TABLE1.cardtype AS '卡类型', TABLE1.time AS '操作时间' FROM (SELECT * FROM cpurecord ORDER BY time DESC ) AS TABLE1 LIMIT 30 OFFSET " + (mCurrentPage + 1) * 30;
                         break;
                     default:
                         break;
@@ -740,7 +740,7 @@ namespace 中控国密CPU卡密钥管理软件
 
             // Advanced only after the read succeeds, so a failed read leaves the page where it
             // was.
-            mCurrnetPage++;
+            mCurrentPage++;
 
             ShowRecord(dt);
             ShowMessage(1, null);
@@ -778,7 +778,7 @@ namespace 中控国密CPU卡密钥管理软件
                     return;
                 }
 
-                if (mIsPrevPageRnning)
+                if (mIsPrevPageRunning)
                 {
                     return;
                 }
@@ -788,22 +788,22 @@ namespace 中控国密CPU卡密钥管理软件
                     return;
                 }
 
-                if (mCurrnetPage <= 0)
+                if (mCurrentPage <= 0)
                 {
                     return;
                 }
 
-                mIsPrevPageRnning = true;
+                mIsPrevPageRunning = true;
             }
 
-            Thread mPrevThread = new Thread(new ThreadStart(PrevPageQueyThread));
+            Thread mPrevThread = new Thread(new ThreadStart(PrevPageQueryThread));
             mPrevThread.Start();
         }
 
         /// <summary>
         /// 上一页查询线程
         /// </summary>
-        private void PrevPageQueyThread()
+        private void PrevPageQueryThread()
         {
             // The offset is (page-1)*30, so from page index 3 this reads from row 60.
             string sql=null;
@@ -811,7 +811,7 @@ namespace 中控国密CPU卡密钥管理软件
             
             lock (mLockObject)
             {
-                mIsPrevPageRnning = true;
+                mIsPrevPageRunning = true;
 
                 switch (mQueryType)
                 {
@@ -821,36 +821,36 @@ namespace 中控国密CPU卡密钥管理软件
                                 + Util.DateTimeFormatString(DateTime.Now.AddMonths(-3))
                                 + ") AND julianday(time) <= julianday("
                                 + Util.DateTimeFormatString(System.DateTime.Now)
-                                + ") ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrnetPage - 1) * 30;
+                                + ") ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrentPage - 1) * 30;
                         break;
                         //时间下记录
                     case 1:
                         sql = "SELECT TABLE1.key AS '验证密钥', TABLE1.name AS '客户名称', TABLE1.opertype AS '操作类型', TABLE1.cardtype AS '卡类型', TABLE1.time AS '操作时间' FROM ( SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
                                + mStartDate + ") AND julianday(time) <= julianday("
-                               + mEndDate + ") ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrnetPage - 1) * 30;
+                               + mEndDate + ") ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrentPage - 1) * 30;
                                 break;
                         //时间和卡类型
                     case 2:
                         sql = "SELECT * FROM(SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
                             + mStartDate + ") AND julianday(time) <= julianday(" + mEndDate 
                             + ") ) AS TABLE1 WHERE TABLE1.cardtype = '"
-                            + mCardType + "' ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrnetPage - 1) * 30;
+                            + mCardType + "' ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrentPage - 1) * 30;
                         break;
                         //时间和用户名
                     case 3:
                             sql = "SELECT * FROM(SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
                             + mStartDate + ") AND julianday(time) <= julianday(" + mEndDate
                             + ") ) AS TABLE1 WHERE TABLE1.name = '"
-                            + mUserName + "'ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrnetPage - 1) * 30;
+                            + mUserName + "'ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrentPage - 1) * 30;
                         break;
                     case 4:
                         sql = "SELECT * FROM(SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
                             + mStartDate + ") AND julianday(time) <= julianday("
                             + mEndDate + ") ) AS TABLE1 WHERE TABLE1.name = '"
-                            + mUserName + "' AND  TABLE1.cardtype = '" + mCardType + "'ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrnetPage - 1) * 30;
+                            + mUserName + "' AND  TABLE1.cardtype = '" + mCardType + "'ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + (mCurrentPage - 1) * 30;
                         break;
                     case 5:
-                        sql = "SELECT TABLE1.key AS '验证密钥', TABLE1.name AS '客户名称', TABLE1.opertype AS '操作类型', TABLE1.cardtype AS '卡类型', TABLE1.time AS '操作时间' FROM (SELECT * FROM cpurecord ORDER BY time DESC ) AS TABLE1 LIMIT 30 OFFSET " + (mCurrnetPage - 1) * 30;
+                        sql = "SELECT TABLE1.key AS '验证密钥', TABLE1.name AS '客户名称', TABLE1.opertype AS '操作类型', TABLE1.cardtype AS '卡类型', TABLE1.time AS '操作时间' FROM (SELECT * FROM cpurecord ORDER BY time DESC ) AS TABLE1 LIMIT 30 OFFSET " + (mCurrentPage - 1) * 30;
                         break;
                     default:
                         break;
@@ -866,20 +866,20 @@ namespace 中控国密CPU卡密钥管理软件
                 ShowMessage(0, "获取记录失败 !");
                 lock (mLockObject)
                 {
-                    mIsPrevPageRnning = false;
+                    mIsPrevPageRunning = false;
                 }
                 return;
             }
 
             // Stepped back only after the read succeeds.
-            mCurrnetPage--;
+            mCurrentPage--;
 
             ShowRecord(dt);
             ShowMessage(1, null);
 
             lock (mLockObject)
             {
-                mIsPrevPageRnning = false;
+                mIsPrevPageRunning = false;
             }
         }
 
@@ -905,7 +905,7 @@ namespace 中控国密CPU卡密钥管理软件
                     return;
                 }
 
-                if (mIsPrevPageRnning)
+                if (mIsPrevPageRunning)
                 {
                     return;
                 }
@@ -997,7 +997,7 @@ namespace 中控国密CPU卡密钥管理软件
             }
 
             // Converts back to the zero-based index.
-            mCurrnetPage = mJumpPages-1;
+            mCurrentPage = mJumpPages-1;
 
             ShowRecord(dt);
             ShowMessage(1, null);
@@ -1030,7 +1030,7 @@ namespace 中控国密CPU卡密钥管理软件
                     return;
                 }
 
-                if (mIsPrevPageRnning)
+                if (mIsPrevPageRunning)
                 {
                     return;
                 }
@@ -1069,7 +1069,7 @@ namespace 中控国密CPU卡密钥管理软件
 
             lock (mLockObject)
             {
-                if (mIsRunning || mIsDeleteRunning || mIsNextPageRunning || mIsPrevPageRnning || mIsRefreshRunning)
+                if (mIsRunning || mIsDeleteRunning || mIsNextPageRunning || mIsPrevPageRunning || mIsRefreshRunning)
                 {
                     return;
                 }
@@ -1092,7 +1092,7 @@ namespace 中控国密CPU卡密钥管理软件
             }
             mPrevOper = 2;
             mQueryType = 5;
-            mCurrnetPage = 0;
+            mCurrentPage = 0;
             CardIssueForm card = new CardIssueForm();
             card.ShowDialog();
 
@@ -1129,7 +1129,7 @@ namespace 中控国密CPU卡密钥管理软件
                     return;
                 }
 
-                if (mIsPrevPageRnning)
+                if (mIsPrevPageRunning)
                 {
                     return;
                 }
@@ -1198,15 +1198,15 @@ namespace 中控国密CPU卡密钥管理软件
                     // page moves. For example, 61 records on page index 2, after deleting two,
                     // leave 59 records and 2 pages, so the index drops to 1. With no rows left,
                     // the index goes to 0.
-                    if (mCurrnetPage == (mTotalPages - 1) && mCurrnetPage <= page && mCurrnetPage >= 0)
+                    if (mCurrentPage == (mTotalPages - 1) && mCurrentPage <= page && mCurrentPage >= 0)
                     {
                         if (page == 0)
                         {
-                            mCurrnetPage = 0;
+                            mCurrentPage = 0;
                         }
                         else
                         {
-                            mCurrnetPage = page - 1;
+                            mCurrentPage = page - 1;
                         }
                     }
                     ShowMessage(1, null);
@@ -1215,7 +1215,7 @@ namespace 中控国密CPU卡密钥管理软件
                                 + Util.DateTimeFormatString(DateTime.Now.AddMonths(-3))
                                 + ") AND julianday(time) <= julianday("
                                 + Util.DateTimeFormatString(System.DateTime.Now)
-                                + ") ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + mCurrnetPage * 30;
+                                + ") ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + mCurrentPage * 30;
                     break;
                 //时间下记录
                 case 1:
@@ -1234,15 +1234,15 @@ namespace 中控国密CPU卡密钥管理软件
                     {
                         page = mTotalRecords / 30;
                     }
-                    if (mCurrnetPage == (mTotalPages - 1) && mCurrnetPage <= page && mCurrnetPage >= 0)
+                    if (mCurrentPage == (mTotalPages - 1) && mCurrentPage <= page && mCurrentPage >= 0)
                     {
                         if (page == 0)
                         {
-                            mCurrnetPage = 0;
+                            mCurrentPage = 0;
                         }
                         else
                         {
-                            mCurrnetPage = page - 1;
+                            mCurrentPage = page - 1;
                         }
                     }
 
@@ -1253,25 +1253,25 @@ namespace 中控国密CPU卡密钥管理软件
                         case 0:
                             sql = "SELECT TABLE1.key AS '验证密钥', TABLE1.name AS '客户名称', TABLE1.opertype AS '操作类型', TABLE1.cardtype AS '卡类型', TABLE1.time AS '操作时间' FROM ( SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
                              + mStartDate + ") AND julianday(time) <= julianday("
-                             + mEndDate + ") ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + mCurrnetPage * 30;
+                             + mEndDate + ") ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + mCurrentPage * 30;
                             break;
                         case 1:
                             sql = "SELECT * FROM(SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
                            + mStartDate + ") AND julianday(time) <= julianday(" + mEndDate
                            + ") ) AS TABLE1 WHERE TABLE1.cardtype = '"
-                           + mCardType + "'ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + mCurrnetPage * 30;
+                           + mCardType + "'ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + mCurrentPage * 30;
                             break;
                         case 2:
                             sql = "SELECT * FROM(SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
                              + mStartDate + ") AND julianday(time) <= julianday(" + mEndDate
                              + ") ) AS TABLE1 WHERE TABLE1.name = '"
-                             + mUserName + "'ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + mCurrnetPage * 30;
+                             + mUserName + "'ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + mCurrentPage * 30;
                             break;
                         case 3:
                             sql = "SELECT * FROM(SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
                          + mStartDate + ") AND julianday(time) <= julianday("
                          + mEndDate + ") ) AS TABLE1 WHERE TABLE1.name = '"
-                         + mUserName + "' AND  TABLE1.cardtype = '" + mCardType + "'ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + mCurrnetPage * 30;
+                         + mUserName + "' AND  TABLE1.cardtype = '" + mCardType + "'ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + mCurrentPage * 30;
                             break;
                         default:
                             break;
@@ -1305,20 +1305,20 @@ namespace 中控国密CPU卡密钥管理软件
                     {
                         page = mTotalRecords / 30;
                     }
-                    if (mCurrnetPage == (mTotalPages - 1) && mCurrnetPage <= page && mCurrnetPage >= 0)
+                    if (mCurrentPage == (mTotalPages - 1) && mCurrentPage <= page && mCurrentPage >= 0)
                     {
                         if (page == 0)
                         {
-                            mCurrnetPage = 0;
+                            mCurrentPage = 0;
                         }
                         else
                         {
-                            mCurrnetPage = page - 1;
+                            mCurrentPage = page - 1;
                         }
                     }
                     ShowMessage(1, null);
 
-                    sql = "SELECT TABLE1.key AS '验证密钥', TABLE1.name AS '客户名称', TABLE1.opertype AS '操作类型', TABLE1.cardtype AS '卡类型', TABLE1.time AS '操作时间' FROM (SELECT * FROM cpurecord ORDER BY time DESC ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + mCurrnetPage * 30;
+                    sql = "SELECT TABLE1.key AS '验证密钥', TABLE1.name AS '客户名称', TABLE1.opertype AS '操作类型', TABLE1.cardtype AS '卡类型', TABLE1.time AS '操作时间' FROM (SELECT * FROM cpurecord ORDER BY time DESC ) AS TABLE1 ORDER BY TABLE1.time DESC LIMIT 30 OFFSET " + mCurrentPage * 30;
 
                     break;
                 default:
@@ -1597,7 +1597,7 @@ namespace 中控国密CPU卡密钥管理软件
                     return;
                 }
 
-                if (mIsPrevPageRnning)
+                if (mIsPrevPageRunning)
                 {
                     return;
                 }

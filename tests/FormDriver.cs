@@ -68,7 +68,7 @@ namespace CPUCard.Tests
 
         private static bool IsIdle(CPUCardForm form)
         {
-            foreach (string flag in new string[] { "mIsRunning", "mIsNextPageRunning", "mIsPrevPageRnning", "mIsDeleteRunning", "mIsRefreshRunning" })
+            foreach (string flag in new string[] { "mIsRunning", "mIsNextPageRunning", "mIsPrevPageRunning", "mIsDeleteRunning", "mIsRefreshRunning" })
             {
                 if (Field<bool>(form, flag))
                 {
