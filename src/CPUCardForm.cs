@@ -132,8 +132,8 @@ namespace 中控国密CPU卡密钥管理软件
 
             // The box text is only for display. InitQueryThread takes its own clock reading
             // instead of parsing these boxes.
-            Thread mFirstQueryThread = new Thread(new ThreadStart(InitQueryThread));
-            mFirstQueryThread.Start();
+            Thread initQueryThread = new Thread(new ThreadStart(InitQueryThread));
+            initQueryThread.Start();
         }
 
         /// <summary>
@@ -145,7 +145,7 @@ namespace 中控国密CPU卡密钥管理软件
             // Set before the count so the paging and refresh threads rebuild this same window.
             mQueryType = 0;
             mPrevOper = 0;
-            string mSqlCmd = "SELECT COUNT(*) FROM(SELECT * FROM cpurecord  WHERE julianday(time) >= julianday("
+            string sql = "SELECT COUNT(*) FROM(SELECT * FROM cpurecord  WHERE julianday(time) >= julianday("
                                     + Util.DateTimeFormatString(DateTime.Now.AddMonths(-3))
                                     + ") AND julianday(time) <= julianday("
                                     + Util.DateTimeFormatString(System.DateTime.Now)
@@ -153,7 +153,7 @@ namespace 中控国密CPU卡密钥管理软件
             try
             {
                 // A failed count stops here and leaves the list as it was.
-                mTotalRecords = mSqliteHelper.ExecuteGetResultTotalLine(mSqlCmd);
+                mTotalRecords = mSqliteHelper.ExecuteGetResultTotalLine(sql);
             }
             catch (Exception)
             {
@@ -162,7 +162,7 @@ namespace 中控国密CPU卡密钥管理软件
             }
 
             // The aliases only name the result columns. ShowRecord writes its own heading row.
-            mSqlCmd = "SELECT TABLE1.key AS '验证密钥', TABLE1.name AS '客户名称', TABLE1.opertype AS '操作类型', TABLE1.cardtype AS '卡类型', TABLE1.time AS '操作时间' FROM (SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
+            sql = "SELECT TABLE1.key AS '验证密钥', TABLE1.name AS '客户名称', TABLE1.opertype AS '操作类型', TABLE1.cardtype AS '卡类型', TABLE1.time AS '操作时间' FROM (SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
                       + Util.DateTimeFormatString(DateTime.Now.AddMonths(-3))
                       + ") AND julianday(time) <= julianday("
                       + Util.DateTimeFormatString(System.DateTime.Now)
@@ -170,7 +170,7 @@ namespace 中控国密CPU卡密钥管理软件
             DataTable dt = null;
             try
             {
-                dt = mSqliteHelper.ExecuteQueryDataTable(mSqlCmd);
+                dt = mSqliteHelper.ExecuteQueryDataTable(sql);
             }
             catch (Exception)
             {
@@ -428,8 +428,8 @@ namespace 中控国密CPU卡密钥管理软件
             mPrevOper = 1;
             mQueryType = 1;
 
-            Thread mFirstQueryThread = new Thread(new ThreadStart(QueryThread));
-            mFirstQueryThread.Start();
+            Thread queryThread = new Thread(new ThreadStart(QueryThread));
+            queryThread.Start();
         }
 
         /// <summary>
@@ -659,8 +659,8 @@ namespace 中控国密CPU卡密钥管理软件
                 mIsNextPageRunning = true;
             }
 
-            Thread mNextThread = new Thread(new ThreadStart(NextPageQueryThread));
-            mNextThread.Start();
+            Thread nextThread = new Thread(new ThreadStart(NextPageQueryThread));
+            nextThread.Start();
         }
 
         /// <summary>
@@ -796,8 +796,8 @@ namespace 中控国密CPU卡密钥管理软件
                 mIsPrevPageRunning = true;
             }
 
-            Thread mPrevThread = new Thread(new ThreadStart(PrevPageQueryThread));
-            mPrevThread.Start();
+            Thread prevThread = new Thread(new ThreadStart(PrevPageQueryThread));
+            prevThread.Start();
         }
 
         /// <summary>
@@ -920,8 +920,8 @@ namespace 中控国密CPU卡密钥管理软件
             // this one-based field.
             mJumpPages = 1;
 
-            Thread mJumpPageThread = new Thread(new ThreadStart(JumpPageQueryThread));
-            mJumpPageThread.Start();
+            Thread jumpPageThread = new Thread(new ThreadStart(JumpPageQueryThread));
+            jumpPageThread.Start();
         }
 
         /// <summary>
@@ -1044,8 +1044,8 @@ namespace 中控国密CPU卡密钥管理软件
             // The jump target is the page count from the last label update.
             mJumpPages = mTotalPages;
 
-            Thread mJumpEndPageThread = new Thread(new ThreadStart(JumpPageQueryThread));
-            mJumpEndPageThread.Start();
+            Thread jumpEndPageThread = new Thread(new ThreadStart(JumpPageQueryThread));
+            jumpEndPageThread.Start();
         }
 
         private void toolStripButton6_MouseDown(object sender, MouseEventArgs e)
@@ -1056,8 +1056,8 @@ namespace 中控国密CPU卡密钥管理软件
             }
 
             // The export dialog receives the name of the table it exports from.
-            ExportForm mExportCPUCardRecordFrom = new ExportForm("cpurecord");
-            mExportCPUCardRecordFrom.ShowDialog();
+            ExportForm exportForm = new ExportForm("cpurecord");
+            exportForm.ShowDialog();
         }
 
         private void mPBtnClear_MouseDown(object sender, MouseEventArgs e)
@@ -1225,7 +1225,7 @@ namespace 中控国密CPU卡密钥管理软件
 
                     // GetQueryType numbers the filters 0 to 3, one lower than mQueryType's 1 to 4
                     // for the same filters.
-                    int mqueryType = GetQueryType();
+                    int queryType = GetQueryType();
                     if (mTotalRecords % 30 > 0)
                     {
                         page = mTotalRecords / 30 + 1;
@@ -1248,7 +1248,7 @@ namespace 中控国密CPU卡密钥管理软件
 
                     ShowMessage(1, null);
 
-                    switch (mqueryType)
+                    switch (queryType)
                     {
                         case 0:
                             sql = "SELECT TABLE1.key AS '验证密钥', TABLE1.name AS '客户名称', TABLE1.opertype AS '操作类型', TABLE1.cardtype AS '卡类型', TABLE1.time AS '操作时间' FROM ( SELECT * FROM cpurecord WHERE julianday(time) >= julianday("
@@ -1611,8 +1611,8 @@ namespace 中控国密CPU卡密钥管理软件
             // Stored once no load runs. If a load is running, the jump is dropped.
             mJumpPages = page;
 
-            Thread mJumpPageThread = new Thread(new ThreadStart(JumpPageQueryThread));
-            mJumpPageThread.Start();
+            Thread jumpPageThread = new Thread(new ThreadStart(JumpPageQueryThread));
+            jumpPageThread.Start();
         }
     }
 }
