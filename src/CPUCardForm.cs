@@ -194,8 +194,7 @@ namespace 中控国密CPU卡密钥管理软件
             // Worker threads land here. Invoke runs the rest on the UI thread and waits for it.
             if (this.InvokeRequired)
             {
-                DelegateShowRecord dsr = new DelegateShowRecord(ShowRecord);
-                Invoke(dsr, new object[] { dt });
+                Invoke(new DelegateShowRecord(ShowRecord), new object[] { dt });
                 return;
             }
 
@@ -267,8 +266,7 @@ namespace 中控国密CPU卡密钥管理软件
         {
             if (this.InvokeRequired)
             {
-                DelegateShowMessage dsm = new DelegateShowMessage(ShowMessage);
-                Invoke(dsm, new object[] { msgWhat,msg });
+                Invoke(new DelegateShowMessage(ShowMessage), new object[] { msgWhat,msg });
                 return;
             }
 
@@ -1388,7 +1386,6 @@ namespace 中控国密CPU卡密钥管理软件
             }
 
             mList.Clear();
-            CpuRecordBean cpuBean;
 
             foreach (ListViewItem item in mListRecord.CheckedItems)
             {
@@ -1399,13 +1396,12 @@ namespace 中控国密CPU卡密钥管理软件
                     // Sub-items 1 to 4 were decoded for display, so they are trimmed of their
                     // padding and encoded again to match the stored form. Sub-item 5 is the time,
                     // which is stored plain.
-                    cpuBean=new CpuRecordBean(
+                    mList.Add(new CpuRecordBean(
                         TripleDESHelper.EncodeString(item.SubItems[1].Text.Trim()),
                         TripleDESHelper.EncodeString(item.SubItems[2].Text.Trim()),
                         TripleDESHelper.EncodeString(item.SubItems[3].Text.Trim()),
                        TripleDESHelper.EncodeString( item.SubItems[4].Text.Trim()),
-                        item.SubItems[5].Text.Trim());
-                    mList.Add(cpuBean);
+                        item.SubItems[5].Text.Trim()));
                 }
 
             }
@@ -1437,7 +1433,6 @@ namespace 中控国密CPU卡密钥管理软件
                 mIsDeleteRunning = true;
             }
 
-            int result=0;
             string sql = null;
             for (int i = 0; i < mList.Count; i++)
             {
@@ -1448,7 +1443,7 @@ namespace 中控国密CPU卡密钥管理软件
                         EscapeSql(mList[i].GetName()) + "' AND time = '" + 
                         EscapeSql(mList[i].GetTime()) + "' AND key = '" +
                         EscapeSql(mList[i].GetKey())+ "'";
-                    result = mSqliteHelper.ExecuteNonQuery(sql);
+                    mSqliteHelper.ExecuteNonQuery(sql);
                 }
                 catch (Exception)
                 {
@@ -1484,12 +1479,10 @@ namespace 中控国密CPU卡密钥管理软件
             {
                 mListRecord.Focus();
 
-                ListViewItem item = null;
                 for (int i = 0; i < mListViewShowLines; i++)
                 {
                     // The i + 1 skips the heading row.
-                    item = mListRecord.Items[i + 1];
-                    item.Checked = true;
+                    mListRecord.Items[i + 1].Checked = true;
                 }
                 return;
             }
@@ -1497,11 +1490,9 @@ namespace 中控国密CPU卡密钥管理软件
             if (e.Item.Index == 0 && !e.Item.Checked)
             {
                 mListRecord.Focus();
-                ListViewItem item = null;
                 for (int i = 0; i < mListViewShowLines; i++)
                 {
-                    item = mListRecord.Items[i + 1];
-                    item.Checked = false;
+                    mListRecord.Items[i + 1].Checked = false;
                 }
                 return;
             }
@@ -1539,8 +1530,7 @@ namespace 中控国密CPU卡密钥管理软件
         {
             if (this.InvokeRequired)
             {
-                DelegateSetToolbarFocus dstf = new DelegateSetToolbarFocus(SetToolbarFocus);
-                Invoke(dstf, new object[] { });
+                Invoke(new DelegateSetToolbarFocus(SetToolbarFocus), new object[] { });
                 return;
             }
 
