@@ -18,11 +18,6 @@ namespace CPUCard.Tests
             Raise(Field<PictureBox>(form, "mPBtnQuery"), "OnMouseUp", Left);
         }
 
-        private static void Click(CPUCardForm form, string button)
-        {
-            Raise(Field<ToolStripItem>(form, button), "OnMouseDown", Left);
-        }
-
         private static void InsertKeys(int count)
         {
             DateTime now = DateTime.Now;

@@ -24,7 +24,7 @@ namespace CPUCard.Tests
                     dialog.Close();
                 }
             });
-            Raise(Field<ToolStripItem>(form, button), "OnMouseDown", Left);
+            Click(form, button);
             return box;
         }
 
@@ -78,14 +78,13 @@ namespace CPUCard.Tests
             using (CPUCardForm form = Open(" 0 / 0  (共0条记录)"))
             {
                 // First the start's three-month view, then the all-records view that a card dialog leaves.
-                ToolStripItem refresh = Field<ToolStripItem>(form, "mBtnResreshPage");
-                Assert.Equal(new[] { "错误", "获取近三个月发卡记录失败 !" }, WithoutTable(() => Answer("mBtnOK", () => Raise(refresh, "OnMouseDown", Left))));
+                Assert.Equal(new[] { "错误", "获取近三个月发卡记录失败 !" }, WithoutTable(() => Answer("mBtnOK", () => Click(form, "mBtnResreshPage"))));
                 RunCardDialog<InitCardForm>(form, "mBtnInitCard", 1, "王五", "K-004");
                 WaitFor(form, () => Label(form) == "1 / 1  (共1条记录)");
 
-                Assert.Equal(new[] { "错误", "查询最新记录失败 !" }, WithoutTable(() => Answer("mBtnOK", () => Raise(refresh, "OnMouseDown", Left))));
+                Assert.Equal(new[] { "错误", "查询最新记录失败 !" }, WithoutTable(() => Answer("mBtnOK", () => Click(form, "mBtnResreshPage"))));
                 Insert("K-005", "赵六", "发卡", "CPU用户卡", DateTime.Now);
-                Raise(refresh, "OnMouseDown", Left);
+                Click(form, "mBtnResreshPage");
                 WaitFor(form, () => Label(form) == "1 / 1  (共2条记录)");
             }
         }
@@ -115,7 +114,7 @@ namespace CPUCard.Tests
                     dialog.Close();
                 }
             });
-            Raise(Field<ToolStripItem>(form, "toolStripButton6"), "OnMouseDown", Left);
+            Click(form, "toolStripButton6");
             return box;
         }
 

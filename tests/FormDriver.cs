@@ -42,6 +42,14 @@ namespace CPUCard.Tests
                 .Invoke(control, new object[] { e });
         }
 
+        /// <summary>
+        /// Left-clicks the window's named tool strip button.
+        /// </summary>
+        public static void Click(CPUCardForm form, string button)
+        {
+            Raise(Field<ToolStripItem>(form, button), "OnMouseDown", Left);
+        }
+
         public static void Pump(int milliseconds)
         {
             DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
